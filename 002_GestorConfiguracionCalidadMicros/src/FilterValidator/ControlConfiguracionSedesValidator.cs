@@ -27,9 +27,9 @@ public class ControlConfiguracionSedesValidator : AbstractValidator<ControlConfi
         RuleFor(x => x.DetalleConfiguracion)
             .NotNull().WithMessage("La configuración detallada no puede ser nula");
         
-        // Both ends are inclusive: 0 and 200 pass, 201 fails.
+        // Both ends are inclusive: 0 and 100 pass, 101 fails.
         RuleFor(x => x.VnTipoCurricula)
-            .InclusiveBetween(0, 200)
+            .InclusiveBetween(0, 100)
             .WithMessage("El tipo de currícula debe estar entre 0 y 100");
     }
 }

@@ -1,0 +1,3 @@
+namespace GestorConfiguracionCalidadMicroservice.Exceptions;
+
+public class ControlConfiguracionAddHeaderException() : Exception("No se pudo crear el registro");

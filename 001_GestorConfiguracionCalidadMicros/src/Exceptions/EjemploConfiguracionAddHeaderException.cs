@@ -1,0 +1,3 @@
+namespace GestorConfiguracionCalidadMicroservice.Exceptions;
+
+public class EjemploConfiguracionAddHeaderException() : Exception("No se pudo crear el registro");
