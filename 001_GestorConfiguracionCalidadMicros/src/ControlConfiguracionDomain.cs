@@ -41,9 +41,9 @@ public class ControlConfiguracionDomain
         // other threads.
         using (TransactionScope scope = new TransactionScope(TransactionScopeAsyncFlowOption.Enabled))
         {
-            long id = 0;
-            // id stays 0, so this method always throws before Complete. Leaving the using block
-            // then disposes the scope without committing.
+            long id = await _ControlConfiguracionRepository.Insert(ControlConfiguracion);
+            // An id of 0 means no record was made, so this throws before Complete. Leaving the using
+            // block then disposes the scope without committing.
             if (id == 0)
             {
                 throw new ControlConfiguracionAddHeaderException();
@@ -111,7 +111,7 @@ public class ControlConfiguracionDomain
             Item = false
         };
 
-        response.Item = await _ControlConfiguracionRepository.Delete(1);
+        response.Item = await _ControlConfiguracionRepository.Delete(ControlConfiguracion.nUniOrgCodigo);
 
         return response;
     }
@@ -146,7 +146,8 @@ public class ControlConfiguracionDomain
         // unchanged.
         ControlConfiguracionLstItemResponse lst = new ControlConfiguracionLstItemResponse
         {
-            LstItem = await _ControlConfiguracionRepository.GetLstItem(filter, filterType, pagination)
+            LstItem = await _ControlConfiguracionRepository.GetLstItem(filter, filterType, pagination),
+            Pagination = pagination
         };
         return lst;
     }
@@ -186,7 +187,8 @@ public class ControlConfiguracionDomain
         // the same filter instance.
         ControlConfiguracionSedeLstItemResponse lst = new ControlConfiguracionSedeLstItemResponse
         {
-            LstItem = await _ControlConfiguracionRepository.GetGenericLstItem<ControlConfiguracionSedes>(filter, filterType, pagination)
+            LstItem = await _ControlConfiguracionRepository.GetGenericLstItem<ControlConfiguracionSedes>(filter, filterType, pagination),
+            Pagination = pagination
         };
         return lst;
     }
@@ -237,7 +239,8 @@ public class ControlConfiguracionDomain
 
         ControlConfiguracionPlanLstItemResponse lst = new ControlConfiguracionPlanLstItemResponse
         {
-            LstItem = await _ControlConfiguracionRepository.GetGenericLstItem<ControlConfiguracionPlanes>(filter, filterType, pagination)
+            LstItem = await _ControlConfiguracionRepository.GetGenericLstItem<ControlConfiguracionPlanes>(filter, filterType, pagination),
+            Pagination = pagination
         };
         return lst;
     }

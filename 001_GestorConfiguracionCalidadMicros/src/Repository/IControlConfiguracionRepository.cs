@@ -8,7 +8,7 @@ public interface IControlConfiguracionRepository
 {
     Task<long> Insert(ControlConfiguracionCreateDto item);
     Task<bool> Update(ControlConfiguracionEntity item);
-    Task<bool> Delete(int id);
+    Task<bool> Delete(string id);
     Task<object?> GetItem(ControlConfiguracionFilter filter, ControlConfiguracionFilterItemType filterType);
     Task<IEnumerable<ControlConfiguracionEntity>> GetLstItem(ControlConfiguracionFilter filter, ControlConfiguracionFilterListType filterType, Pagination pagination);
     Task<IEnumerable<IControlConfiguracionEntity>> GetGenericLstItem<T>(T filter, ControlConfiguracionFilterListType filterType, Pagination pagination) where T : IDetalleConfiguracion;
