@@ -5,6 +5,13 @@ CREATE TABLE IF NOT EXISTS ControlConfiguracion (
     Email TEXT
 );
 
+CREATE TABLE IF NOT EXISTS EjemploConfiguracion (
+    ID INTEGER PRIMARY KEY AUTOINCREMENT,
+    Nombre TEXT,
+    Edad INTEGER,
+    Email TEXT
+);
+
 CREATE TABLE IF NOT EXISTS UnidadOrganizacional (
     nUniOrgCodigo TEXT PRIMARY KEY,
     nIntClase INTEGER,

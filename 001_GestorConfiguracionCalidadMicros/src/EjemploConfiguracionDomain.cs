@@ -37,9 +37,9 @@ public class EjemploConfiguracionDomain
         // Async flow keeps the ambient transaction available after awaits inside the scope.
         using (TransactionScope scope = new TransactionScope(TransactionScopeAsyncFlowOption.Enabled))
         {
-            long id = 0;
-            // id is never assigned, so this always throws. The scope is then disposed without
-            // Complete and nothing commits.
+            long id = await _EjemploConfiguracionRepository.Insert(EjemploConfiguracion);
+            // An id of 0 means no record was made, so this throws. The scope is then disposed
+            // without Complete and nothing commits.
             if (id == 0)
             {
                 throw new EjemploConfiguracionAddHeaderException();
@@ -107,7 +107,7 @@ public class EjemploConfiguracionDomain
             Item = false
         };
 
-        response.Item = await _EjemploConfiguracionRepository.Delete(1);
+        response.Item = await _EjemploConfiguracionRepository.Delete(EjemploConfiguracion.ID);
 
         return response;
     }
@@ -140,7 +140,8 @@ public class EjemploConfiguracionDomain
         // offset.
         EjemploConfiguracionLstItemResponse lst = new EjemploConfiguracionLstItemResponse
         {
-            LstItem = await _EjemploConfiguracionRepository.GetLstItem(filter, filterType, pagination)
+            LstItem = await _EjemploConfiguracionRepository.GetLstItem(filter, filterType, pagination),
+            Pagination = pagination
         };
         return lst;
     }

@@ -30,6 +30,11 @@ builder.Services.AddScoped<IValidator<ControlConfiguracionEntity>, ControlConfig
 builder.Services.AddScoped<IValidator<ControlConfiguracionSedes>, ControlConfiguracionSedesValidator>();
 builder.Services.AddScoped<IValidator<ControlConfiguracionPlanes>, ControlConfiguracionPlanesValidator>();
 
+builder.Services.AddScoped<IEjemploConfiguracionRepository, EjemploConfiguracionRepository>();
+builder.Services.AddScoped<EjemploConfiguracionDomain>();
+builder.Services.AddScoped<IValidator<EjemploConfiguracionCreateDto>, EjemploConfiguracionCreateDtoValidator>();
+builder.Services.AddScoped<IValidator<EjemploConfiguracionEntity>, EjemploConfiguracionUpdateDtoValidator>();
+
 var app = builder.Build();
 
 using (IServiceScope scope = app.Services.CreateScope())

@@ -3,7 +3,7 @@ using GestorConfiguracionCalidadMicroservice.Entities.Model;
 namespace GestorConfiguracionCalidadMicroservice.Entities.Response
 {
     /// <summary>
-    /// List envelope over EjemploConfiguracionEntity, which declares no members.
+    /// List envelope over EjemploConfiguracionEntity rows, with optional paging.
     /// </summary>
     public class EjemploConfiguracionLstItemResponse : LstItemResponse<EjemploConfiguracionEntity>
     {
