@@ -1,4 +1,5 @@
 using GestorConfiguracionCalidadMicroservice.Entities;
+using GestorConfiguracionCalidadMicroservice.Entities.Enums;
 using GestorConfiguracionCalidadMicroservice.Entities.Filter;
 using GestorConfiguracionCalidadMicroservice.Entities.Model;
 using GestorConfiguracionCalidadMicroservice.Entities.Response;
@@ -156,30 +157,30 @@ public class ControlConfiguracionDomain
     {
         // Curricula type 3 selects 1950 as the object type for the detail settings, and any other
         // value selects 1006.
-        int nTipo = filter.VnTipoCurricula == 3 ? 1950:  1006;
+        int nTipo = filter.VnTipoCurricula == 3 ? (int)Interface.UnidadPosgrado : (int)Interface.UnidadOrganizacional;
 
         // Modules 1 to 5 each get their own group code, 28, 29, 30, 50 or 16. Any other module id
         // leaves DetalleConfiguracion as it was on the filter, and the list is still queried.
         switch (filter.VnModuloId)
         {
             case 1:
-                cDetalleConfiguracion(filter, filter.VnModuloId, 28, 1063, nTipo, "0");
+                cDetalleConfiguracion(filter, filter.VnModuloId, (int)Modulos.Auditoria, (int)Clases.Modulos, nTipo, "0");
                 break;
 
             case 2:
-                cDetalleConfiguracion(filter, filter.VnModuloId, 29, 1063, nTipo, "0");
+                cDetalleConfiguracion(filter, filter.VnModuloId, (int)Modulos.SIAC, (int)Clases.Modulos, nTipo, "0");
                 break;
 
             case 3:
-                cDetalleConfiguracion(filter, filter.VnModuloId, 30, 1063, nTipo, "0");
+                cDetalleConfiguracion(filter, filter.VnModuloId, (int)Modulos.Reclamos, (int)Clases.Modulos, nTipo, "0");
                 break;
 
             case 4:
-                cDetalleConfiguracion(filter, filter.VnModuloId, 50, 1063, nTipo, "0");
+                cDetalleConfiguracion(filter, filter.VnModuloId, (int)Modulos.SGC, (int)Clases.Modulos, nTipo, "0");
                 break;
 
             case 5:
-                cDetalleConfiguracion(filter, filter.VnModuloId, 16, 1063, nTipo, "0");
+                cDetalleConfiguracion(filter, filter.VnModuloId, (int)Modulos.Trilce, (int)Clases.Modulos, nTipo, "0");
                 break;
         }
         
@@ -203,10 +204,10 @@ public class ControlConfiguracionDomain
         // module gives 2904.
         if (filter.VnModuloId == 5)
         {
-            nTipo = filter.VnOpcionPadre == 1? 1082: 1082;
+            nTipo = filter.VnOpcionPadre == 1 ? (int)Interface.PlanTrilcePadre : (int)Interface.PlanTrilcePadre;
         } else
         {
-            nTipo = filter.VnOpcionPadre == 1? 2904: 2904;
+            nTipo = filter.VnOpcionPadre == 1 ? (int)Interface.PlanScaPadre : (int)Interface.PlanScaPadre;
         }
 
         // This is written onto the filter before the query, so a value the caller set in
@@ -217,23 +218,23 @@ public class ControlConfiguracionDomain
         switch (filter.VnModuloId)
         {
             case 1:
-                cDetalleConfiguracion(filter, filter.VnModuloId, 28, 1063, 1301, "0");
+                cDetalleConfiguracion(filter, filter.VnModuloId, (int)Modulos.Auditoria, (int)Clases.Modulos, (int)Interface.TipoPlanSca, "0");
                 break;
 
             case 2:
-                cDetalleConfiguracion(filter, filter.VnModuloId, 29, 1063, 1301, "0");
+                cDetalleConfiguracion(filter, filter.VnModuloId, (int)Modulos.SIAC, (int)Clases.Modulos, (int)Interface.TipoPlanSca, "0");
                 break;
 
             case 3:
-                cDetalleConfiguracion(filter, filter.VnModuloId, 30, 1063, 1301, "0");
+                cDetalleConfiguracion(filter, filter.VnModuloId, (int)Modulos.Reclamos, (int)Clases.Modulos, (int)Interface.TipoPlanSca, "0");
                 break;
 
             case 4:
-                cDetalleConfiguracion(filter, filter.VnModuloId, 50, 1063, 1301, "0");
+                cDetalleConfiguracion(filter, filter.VnModuloId, (int)Modulos.SGC, (int)Clases.Modulos, (int)Interface.TipoPlanSca, "0");
                 break;
 
             case 5:
-                cDetalleConfiguracion(filter, filter.VnModuloId, 16, 1063, 5020, "0");
+                cDetalleConfiguracion(filter, filter.VnModuloId, (int)Modulos.Trilce, (int)Clases.Modulos, (int)Interface.TipoPlanTrilce, "0");
                 break;
         }
 
