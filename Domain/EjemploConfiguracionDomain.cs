@@ -134,7 +134,7 @@ public class EjemploConfiguracionDomain
     /// <param name="filterType">Type of filter to retrieve MyTable</param>
     /// <param name="pagination">Pagination information</param>
     /// <returns>A collection of MyTable are sent as a return</returns>
-    public async Task<EjemploConfiguracionLstItemResponse> GetByList(EjemploConfiguracionFilter filter, EjemploConfiguracionFilterListType filterType, Entities.Pagination pagination)
+    public async Task<EjemploConfiguracionLstItemResponse> GetByList(EjemploConfiguracionFilter filter, EjemploConfiguracionFilterListType filterType, Pagination pagination)
     {
         // The pagination object is forwarded as is, and the repository decides page size and
         // offset.
